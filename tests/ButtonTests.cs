@@ -107,18 +107,20 @@ public class ButtonTests : SceneTest
             toggle();
         }
 
-        GameObject[] slots = Enumerable.Range(1, 12).Select(n => new GameObject("Slot" + n)).ToArray();
-        for (int n = 1; n <= 12; n++)
+        GameObject[] slots = new GameObject[12];
+        for (int i = 0; i < 12; i++)
         {
-            typeof(ButtonEvents).GetField("objectToToggle" + n).SetValue(events, slots[n - 1]);
+            slots[i] = new GameObject("Slot" + i);
+            typeof(ButtonEvents).GetField("objectToToggle" + (i + 1)).SetValue(events, slots[i]);
         }
 
-        for (int n = 1; n <= 12; n++)
+        int[] Hidden() => Enumerable.Range(0, 12).Where(i => !slots[i].activeSelf).ToArray();
+        for (int i = 0; i < 12; i++)
         {
-            toggles[n - 1]();
-            Assert.Equal(new[] { n }, Enumerable.Range(1, 12).Where(i => !slots[i - 1].activeSelf));
-            toggles[n - 1]();
-            Assert.All(slots, slot => Assert.True(slot.activeSelf));
+            toggles[i]();
+            Assert.Equal(new[] { i }, Hidden());
+            toggles[i]();
+            Assert.Empty(Hidden());
         }
     }
 
